@@ -309,7 +309,7 @@ namespace Q1
                     // first. Each decimal pair is printed and then reread as hex, so its two
                     // digits become two nibbles. Example: 146.52000 gives 14652000, stored as
                     // 0x00, 0x20, 0x65, 0x14.
-                    num = (int) (num2 * 100000.0);
+                    num = (int) Math.Round(num2 * 100000.0);
                     str2 = (num % 100).ToString();
                     int num4 = int.Parse(str2, NumberStyles.HexNumber);
                     ShareData.DataList[((row / 30) * 0x20) + (0x10 + (row * 0x10))] = (byte) num4;
@@ -327,7 +327,7 @@ namespace Q1
                     {
                         this.dataGridView[2, row].ReadOnly = false;
                         this.dataGridView[2, row].Value = content;
-                        num = (int) (num2 * 100000.0);
+                        num = (int) Math.Round(num2 * 100000.0);
                         str2 = (num % 100).ToString();
                         num4 = int.Parse(str2, NumberStyles.HexNumber);
                         ShareData.DataList[(((row / 30) * 0x20) + (0x10 + (row * 0x10))) + 4] = (byte) num4;
@@ -357,7 +357,7 @@ namespace Q1
                             this.dataGridView[4, row].Value = "无";
                         }
                     }
-                    num = (int) (num2 * 100000.0);
+                    num = (int) Math.Round(num2 * 100000.0);
                     str2 = (num % 100).ToString();
                     int num5 = int.Parse(str2, NumberStyles.HexNumber);
                     ShareData.DataList[(((row / 30) * 0x20) + (0x10 + (row * 0x10))) + 4] = (byte) num5;

@@ -1144,10 +1144,10 @@ namespace Q1
                         + ShareData.cnScanListStartL + row / 8] = (byte)(ShareData.DataList[ShareData.cnScanListStartH * 256
                         + ShareData.cnScanListStartL + row / 8] | mask);
                 }
-                // The value is truncated to 10 Hz units. Each pair of decimal digits is printed in
+                // The value is rounded to 10 Hz units. Each pair of decimal digits is printed in
                 // decimal and reparsed as hex, so 25 becomes 0x25. Example: 446.00625 gives
                 // 44600625, stored as 0x25, 0x06, 0x60, 0x44 in bytes 0 to 3.
-                iValue = (int)(d * 100000);
+                iValue = (int)Math.Round(d * 100000);
                 tempValue = String.Format("{0}", iValue % 100);
                 one = int.Parse(tempValue, System.Globalization.NumberStyles.HexNumber);
                 ShareData.DataList[row / 30 * 32 + 0x10 + row * 16] = (byte)one;
@@ -1170,7 +1170,7 @@ namespace Q1
                     this.ChangeState(true);
                     this.txtTxFreq.Text = content;
 
-                    iValue = (int)(d * 100000);
+                    iValue = (int)Math.Round(d * 100000);
                     tempValue = String.Format("{0}", (iValue % 100));
                     one = int.Parse(tempValue, System.Globalization.NumberStyles.HexNumber);
                     ShareData.DataList[row / 30 * 32 + 0x10 + row * 16 + 4] = (byte)one;
@@ -1202,7 +1202,7 @@ namespace Q1
                         this.cmbEncode.Text = "无";
                     }
                 }
-                iValue = (int)(d * 100000);
+                iValue = (int)Math.Round(d * 100000);
                 tempValue = String.Format("{0}", (iValue % 100));
                 one = int.Parse(tempValue, System.Globalization.NumberStyles.HexNumber);
                 ShareData.DataList[row / 30 * 32 + 0x10 + row * 16 + 4] = (byte)one;

@@ -238,6 +238,7 @@ namespace Q1
                 }
                 sb.Append("]");
             }
+            this.Text = sb.ToString();
 
             sb.Remove(0, sb.Length);
             if (ShareData.English == true)
@@ -254,6 +255,7 @@ namespace Q1
                 sb.Append(strFrequency);
                 sb.Append("]");
             }
+            toolStatusModel.Text = sb.ToString();
         }
 
         private void GetModelInformation(out string strType, out string strFrequency)
@@ -380,6 +382,7 @@ namespace Q1
                     sb.Append(strFrequency);
                     sb.Append("]");    
                 }
+                toolStatusModel.Text = sb.ToString();
 
                 if (ShareData.English == true)
                 {
