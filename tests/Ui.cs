@@ -19,10 +19,13 @@ public static class Ui
     private static HashSet<Form> seen = new HashSet<Form>();
     private static Timer timer;
 
-    /// <summary>Starts the program with the given Lorbevia.ini text, or with none.</summary>
-    public static void Start(string ini = null)
+    /// <summary>Starts the program with the given Lorbevia.ini text, with none, or with the one there.</summary>
+    public static void Start(string ini = null, bool keepIni = false)
     {
-        File.Delete(ShareData.GetIniPath());
+        if (!keepIni)
+        {
+            File.Delete(ShareData.GetIniPath());
+        }
         if (ini != null)
         {
             File.WriteAllText(ShareData.GetIniPath(), ini);
@@ -107,7 +110,10 @@ public static class Ui
             }
             if (answers.Count > 0)
             {
-                answers.Dequeue()(form);
+                // Run after this tick, so that a dialog the answer opens is answered too.
+                Action<Form> answer = answers.Dequeue();
+                Form dialog = form;
+                form.BeginInvoke((MethodInvoker)(() => answer(dialog)));
             }
             else if (messageBox)
             {
@@ -145,6 +151,16 @@ public static class Ui
     public static ToolStripItem Menu(string name)
     {
         return (ToolStripItem)Field(Main, name);
+    }
+
+    /// <summary>Types text into a grid cell and leaves it, as a user would.</summary>
+    public static void Type(DataGridView grid, int column, int row, string text)
+    {
+        grid.CurrentCell = grid[column, row];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = text;
+        grid.EndEdit();
+        Pump(50);
     }
 
     public static T Child<T>() where T : Form
