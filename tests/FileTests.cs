@@ -53,7 +53,7 @@ public class FileTests
             byte[] saved = (byte[])ShareData.DataList.Clone();
 
             Ui.Menu("toolFileNew").PerformClick();
-            Assert.Equal(0x33, ShareData.DataList[441]);
+            Assert.Equal(File.ReadAllBytes(ShareData.GetInitPath()), ShareData.DataList);
             Assert.Equal("Lorbevia[UHF: 400 - 470 MHz] [FileName:new.rdat]", Ui.Main.Text);
 
             Ui.Answer(Ui.FileDialog(Ui.Main, "openFileDialog", path), Ui.Reply(DialogResult.OK));
