@@ -23,27 +23,14 @@ namespace Q1
         /// </summary>
         public string IniReadValue(string section, string key, string defaultValue)
         {
-            if (!File.Exists(path))
+            string[] lines = ReadLines();
+            int sectionEnd;
+            int index = FindKey(lines, section, key, out sectionEnd);
+            if (index < 0)
             {
                 return defaultValue;
             }
-            string currentSection = "";
-            foreach (string line in File.ReadAllLines(path, Encoding.Default))
-            {
-                string text = line.Trim();
-                if (text.StartsWith("[") && text.EndsWith("]"))
-                {
-                    currentSection = text.Substring(1, text.Length - 2).Trim();
-                    continue;
-                }
-                int index = text.IndexOf('=');
-                if (index > 0 && string.Equals(currentSection, section, StringComparison.OrdinalIgnoreCase)
-                    && string.Equals(text.Substring(0, index).Trim(), key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return text.Substring(index + 1).Trim();
-                }
-            }
-            return defaultValue;
+            return lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
         }
 
         /// <summary>
@@ -52,14 +39,43 @@ namespace Q1
         /// </summary>
         public void IniWriteValue(string section, string key, string value)
         {
-            List<string> lines = new List<string>();
-            if (File.Exists(path))
+            List<string> lines = new List<string>(ReadLines());
+            int sectionEnd;
+            int index = FindKey(lines.ToArray(), section, key, out sectionEnd);
+            if (index >= 0)
             {
-                lines.AddRange(File.ReadAllLines(path, Encoding.Default));
+                lines[index] = key + "=" + value;
             }
+            else
+            {
+                if (sectionEnd < 0)
+                {
+                    lines.Add("[" + section + "]");
+                    sectionEnd = lines.Count;
+                }
+                lines.Insert(sectionEnd, key + "=" + value);
+            }
+            File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+        }
+
+        private string[] ReadLines()
+        {
+            if (!File.Exists(path))
+            {
+                return new string[0];
+            }
+            return File.ReadAllLines(path, Encoding.Default);
+        }
+
+        /// <summary>
+        /// Returns the line of the key in the section, or -1. sectionEnd is the line after the
+        /// section's last non-empty line, or -1 when the section is missing.
+        /// </summary>
+        private static int FindKey(string[] lines, string section, string key, out int sectionEnd)
+        {
             string currentSection = "";
-            int sectionEnd = -1;
-            for (int i = 0; i < lines.Count; i++)
+            sectionEnd = -1;
+            for (int i = 0; i < lines.Length; i++)
             {
                 string text = lines[i].Trim();
                 if (text.StartsWith("[") && text.EndsWith("]"))
@@ -77,18 +93,10 @@ namespace Q1
                 int index = text.IndexOf('=');
                 if (index > 0 && string.Equals(text.Substring(0, index).Trim(), key, StringComparison.OrdinalIgnoreCase))
                 {
-                    lines[i] = key + "=" + value;
-                    File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
-                    return;
+                    return i;
                 }
             }
-            if (sectionEnd < 0)
-            {
-                lines.Add("[" + section + "]");
-                sectionEnd = lines.Count;
-            }
-            lines.Insert(sectionEnd, key + "=" + value);
-            File.WriteAllLines(path, lines.ToArray(), Encoding.Default);
+            return -1;
         }
     }
 }
