@@ -641,7 +641,7 @@ namespace Q1
                         // from CTCSS, so it must be set on every DCS value.
                         num2 |= 0x20;
                         num4 = (byte) num3;
-                        if (str.Substring(str.Length - 1, 1) == "I")
+                        if (builder.ToString().Substring(4, 1) == "I")
                         {
                             // 0x80 marks inverted polarity, which LoadConfig shows as the trailing
                             // I.
@@ -806,7 +806,6 @@ namespace Q1
                         this.cmb_Temp.Items.Add(79.7.ToString("F1", info));
                         this.cmb_Temp.Items.Add(82.5.ToString("F1", info));
                         this.cmb_Temp.Items.Add(85.4.ToString("F1", info));
-                        this.cmb_Temp.Items.Add(88.5.ToString("F1", info));
                         this.cmb_Temp.Items.Add(88.5.ToString("F1", info));
                         this.cmb_Temp.Items.Add(91.5.ToString("F1", info));
                         this.cmb_Temp.Items.Add(94.8.ToString("F1", info));

@@ -197,7 +197,6 @@ namespace Q1
                     cmb.Items.Add(((Double)82.5).ToString("F1", objCI));
                     cmb.Items.Add(((Double)85.4).ToString("F1", objCI));
                     cmb.Items.Add(((Double)88.5).ToString("F1", objCI));
-                    cmb.Items.Add(((Double)88.5).ToString("F1", objCI));
                     cmb.Items.Add(((Double)91.5).ToString("F1", objCI));
                     cmb.Items.Add(((Double)94.8).ToString("F1", objCI));
                     cmb.Items.Add(((Double)97.4).ToString("F1", objCI));
@@ -1372,9 +1371,9 @@ namespace Q1
                     cOne = cOne & 0xFF;
                     cTwo = cTwo | 0x20;
                     value = (byte)cOne;
-                    // The inverted bit is taken from the last character of the typed text, not
-                    // from the normalised string.
-                    if (tempValue.Substring(tempValue.Length - 1, 1) == "I")
+                    // The inverted bit is taken from the normalised string, so it matches the
+                    // text shown.
+                    if (sb.ToString().Substring(4, 1) == "I")
                     {
                         cTwo = cTwo | 0x80;
                     }

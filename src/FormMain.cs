@@ -283,7 +283,7 @@ namespace Q1
                 {
                     strFrequency = "350 - 370 MHz";
                     ShareData.RadioFreqLow = 350;
-                    ShareData.RadioFreqHigh = 374;
+                    ShareData.RadioFreqHigh = 370;
                 }
                 else if (ShareData.DataList[ShareData.cnModelInformationStartH * 256 + ShareData.cnModelInformationStartL + 5] == 0x63)
                 {

@@ -21,6 +21,9 @@ namespace Q1
         private string radioPassword = "";
         private Form runForm;
         private SerialPort serialPort;
+        // CloseComm closes the port only under this lock, and the receive handler reads under it,
+        // so a reply arriving as the session ends never meets a closed or null port.
+        private readonly object portLock = new object();
 
         int mnProgramStep = 0;
         ushort mnProgramAddress = 0;    
@@ -486,9 +489,12 @@ namespace Q1
             }
             else
             {
-                serialPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(serialPort_DataReceived);
-                serialPort.Close();
-                serialPort = null;
+                lock (portLock)
+                {
+                    serialPort.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(serialPort_DataReceived);
+                    serialPort.Close();
+                    serialPort = null;
+                }
             }
         }
 
@@ -525,20 +531,27 @@ namespace Q1
             byte[] addbyte = null;
             string readTail = "";
 
-            int intReadSize = serialPort.BytesToRead;
-            if (intReadSize <= 0)
-                return;
+            int intReadSize = 0;
+            lock (portLock)
+            {
+                if (serialPort == null || !serialPort.IsOpen)
+                    return;
 
-            if (mnProgramStep == 1 || mnProgramStep == 3 || mnProgramStep == 5 || mnProgramStep == 11 || mnProgramStep == 13 )
-            {
-                // At most 99 bytes are read per event, which keeps one read within the 100-byte
-                // buffer. The running offset mnReadLength is not checked here.
-                intReadSize = serialPort.Read(readBuffer, mnReadLength, (intReadSize > 99 ? 99 : intReadSize));
-                mnReadLength += intReadSize;
-            }
-            else
-            {
-                intReadSize = serialPort.Read(readByte, 0, (intReadSize > 99 ? 99 : intReadSize));
+                intReadSize = serialPort.BytesToRead;
+                if (intReadSize <= 0)
+                    return;
+
+                if (mnProgramStep == 1 || mnProgramStep == 3 || mnProgramStep == 5 || mnProgramStep == 11 || mnProgramStep == 13 )
+                {
+                    // At most 99 bytes are read per event, which keeps one read within the 100-byte
+                    // buffer. The running offset mnReadLength is not checked here.
+                    intReadSize = serialPort.Read(readBuffer, mnReadLength, (intReadSize > 99 ? 99 : intReadSize));
+                    mnReadLength += intReadSize;
+                }
+                else
+                {
+                    intReadSize = serialPort.Read(readByte, 0, (intReadSize > 99 ? 99 : intReadSize));
+                }
             }
 
             switch(mnProgramStep)
@@ -783,15 +796,16 @@ namespace Q1
                         byte[] currentPassword = new byte[6];
                         Array.Copy(ShareData.DataList, ShareData.cnPassword, currentPassword, 0, 6);
                         // If the password area in DataList is all 0xFF, no password is stored, so
-                        // the typed password is kept. Otherwise the stored 6 bytes become the
-                        // admin password.
+                        // the typed password is kept. Otherwise the stored bytes, up to the first
+                        // 0 or 255 as in CheckPassword, become the admin password.
                         if (currentPassword[0] == 0xff && currentPassword[1] == 0xff && currentPassword[2] == 0xff && currentPassword[3] == 0xff && currentPassword[4] == 0xff && currentPassword[5] == 0xff)
                         {
                             ShareData.AdminPassword = radioPassword;
                         }
                         else
                         {
-                            ShareData.AdminPassword = Encoding.Default.GetString(currentPassword);
+                            int nLength = Array.FindIndex(currentPassword, b => b == 0 || b == 255);
+                            ShareData.AdminPassword = Encoding.Default.GetString(currentPassword, 0, nLength < 0 ? 6 : nLength);
                         }
 
                         mnWaitTime = 0;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Q1;
@@ -68,6 +69,15 @@ public class RadioTests
             Assert.Equal(new[] { "4:" }, Run("1234").ToArray());
             Assert.Equal(radio.Memory, ShareData.DataList);
         }
+    }
+
+    [Fact]
+    public void ReplyArrivingAfterThePortClosedIsDropped()
+    {
+        // The port raises DataReceived on its own thread, so the handler can run after CloseComm.
+        ProgramThread reader = new ProgramThread(null, "");
+        MethodInfo received = typeof(ProgramThread).GetMethod("serialPort_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.Null(Record.Exception(() => received.Invoke(reader, new object[] { null, null })));
     }
 
     /// <summary>Reads through a ProgramThread as FormRead runs it; returns the completion events.</summary>
