@@ -50,7 +50,7 @@ namespace Launcher
                     }
                     catch (Exception)
                     {
-                        // The program closed the port while its handler ran.
+                        // The program closed the port between IsOpen and BytesToRead.
                     }
                     Thread.Sleep(10);
                 }
